@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine (not Unity itself): components, with only the members that the
 // project's scripts and its example call.
 using UnityEngine;
-using System;
 using System.Collections;
 using System.Reflection;
 
@@ -132,7 +131,7 @@ namespace UnityEngine
         public void Play()
         {
             isPlaying = true;
-            Console.WriteLine("sound: " + name);
+            Debug.Log("sound: " + name);
         }
 
         public void Stop()

@@ -19,9 +19,10 @@ namespace UnityEngine
         {
             foreach (GameObject gameObject in SceneHost.objects)
             {
-                if (gameObject.activeSelf && gameObject.GetComponent<T>() != null)
+                T component = gameObject.GetComponent<T>();
+                if (gameObject.activeSelf && component != null)
                 {
-                    return gameObject.GetComponent<T>();
+                    return component;
                 }
             }
             return null;
