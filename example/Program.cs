@@ -66,13 +66,14 @@ public static class Program
         {
             GameObject finish = GameObject.Find(words[1]);
             GameObject body = GameObject.FindGameObjectWithTag(words[2]);
-            if (finish == null || body == null || body.GetComponent<Collider>() == null)
+            Collider collider = body == null ? null : body.GetComponent<Collider>();
+            if (finish == null || collider == null)
             {
                 Console.WriteLine("no active trigger " + words[1] + " or body tagged " + words[2]);
             }
             else
             {
-                finish.SendMessage("OnTriggerEnter", body.GetComponent<Collider>());
+                finish.SendMessage("OnTriggerEnter", collider);
             }
         }
         else
