@@ -34,7 +34,7 @@ public class GamePlayHud : MonoBehaviour
 
     public int timeValue;
     public int temp;
-    public int checker;
+    public float checker;
 
     /// <summary>
     /// Static, so it keeps its value across scene reloads. It alternates every ad call between a
@@ -295,14 +295,14 @@ public class GamePlayHud : MonoBehaviour
             // temp is recalculated every frame and never read for ticking; the countdown uses only
             // checker and timeValue.
             temp = timeValue * Constant.multiplier;
-            checker = checker + 1;
+            checker = checker + Time.deltaTime * Constant.multiplier;
             temp = temp - 1;
-            // One second is taken off every 60 frames, tied to frame count rather than real time;
-            // for example, at 30 fps a 200-second level lasts about 400 real seconds.
-            if (checker == 60 && timeValue >= 0)
+            // checker counts game time in sixtieths of a second, so one second is taken off each
+            // second whatever the frame rate; what is left over carries into the next second.
+            if (checker >= 60 && timeValue >= 0)
             {
                 timeValue = timeValue - 1;
-                checker = 0;
+                checker = checker - 60;
             }
             // isLevelfail is set before the dialog opens, so this branch runs only once: the guard
             // above stops further frames from failing the level again.

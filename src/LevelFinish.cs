@@ -11,6 +11,7 @@ public class LevelFinish : MonoBehaviour {
     private GameObject gamePlayHud;
     private GameObject Robotcamera;
     public GameObject AnimationCamera, Path2, Robot2;
+    private bool isReached;
 
     void Start () {
         gamePlayHud = GameObject.FindGameObjectWithTag("GamePlayHud");
@@ -32,10 +33,11 @@ public class LevelFinish : MonoBehaviour {
 
     void OnTriggerEnter(Collider other)
     {
-        // Both car ("Player") and robot ("PlayerT") bodies can finish.
-        if (other.gameObject.tag.Equals("Player") || other.gameObject.CompareTag("PlayerT"))
+        // Both car ("Player") and robot ("PlayerT") bodies can finish, once.
+        if (!isReached && (other.gameObject.tag.Equals("Player") || other.gameObject.CompareTag("PlayerT")))
         {
-            // Hides the marker but keeps the trigger, so it can fire again.
+            // Hides the marker. Later contacts, of this body or another, start nothing more.
+            isReached = true;
             GetComponent<MeshRenderer>().enabled = false;
             StartCoroutine(showLevelStart());
         }
