@@ -93,8 +93,8 @@ public static class Constant
     public static int timeLevel9 = 210;
     public static int timeLevel10 = 240;
     /// <summary>
-    /// Frames per timer second: GamePlayHud drops one second every 60 Update calls, so the
-    /// countdown only matches real seconds at 60 frames per second.
+    /// Timer steps per second: GamePlayHud's checker adds game time times this value and drops
+    /// one second each time it reaches it, whatever the frame rate.
     /// </summary>
     public static int multiplier = 60;
 

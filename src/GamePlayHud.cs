@@ -297,12 +297,13 @@ public class GamePlayHud : MonoBehaviour
             temp = timeValue * Constant.multiplier;
             checker = checker + Time.deltaTime * Constant.multiplier;
             temp = temp - 1;
-            // checker counts game time in sixtieths of a second, so one second is taken off each
-            // second whatever the frame rate; what is left over carries into the next second.
-            if (checker >= 60 && timeValue >= 0)
+            // checker counts game time in steps of 1/Constant.multiplier second, so one second is
+            // taken off each second whatever the frame rate; what is left over carries into the
+            // next second.
+            if (checker >= Constant.multiplier && timeValue >= 0)
             {
                 timeValue = timeValue - 1;
-                checker = checker - 60;
+                checker = checker - Constant.multiplier;
             }
             // isLevelfail is set before the dialog opens, so this branch runs only once: the guard
             // above stops further frames from failing the level again.
