@@ -233,8 +233,8 @@ public static class Constant
     }
     public static bool GetPuppiesAdult()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.PuppyAdult);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.PuppyAdult);
+        if (savedValue == 1)
         {
             return true;
         }
@@ -250,8 +250,8 @@ public static class Constant
     }
     public static bool Getfriend1Status()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.Friend1);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.Friend1);
+        if (savedValue == 1)
         {
             return true;
         }
@@ -267,8 +267,8 @@ public static class Constant
     }
     public static bool Getfriend2Status()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.Friend2);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.Friend2);
+        if (savedValue == 1)
         {
             return true;
         }
@@ -284,8 +284,8 @@ public static class Constant
     }
     public static bool GetWifeStatus()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.Wife);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.Wife);
+        if (savedValue == 1)
         {
             return true;
         }
@@ -305,8 +305,8 @@ public static class Constant
     /// </summary>
     public static bool GetMusicStatus()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.MenuMusic);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.MenuMusic);
+        if (savedValue == 1)
         {
             return true;
         }
@@ -322,8 +322,8 @@ public static class Constant
     }
     public static bool GetSoundStatus()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.Sound);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.Sound);
+        if (savedValue == 1)
         {
             return true;
         }
@@ -343,8 +343,8 @@ public static class Constant
     /// </summary>
     public static bool GetRateUsStatus()
     {
-        int SceneLevelValue = PlayerPrefs.GetInt(Constant.RateUs);
-        if (SceneLevelValue == 1)
+        int savedValue = PlayerPrefs.GetInt(Constant.RateUs);
+        if (savedValue == 1)
         {
             return true;
         }
