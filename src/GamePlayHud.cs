@@ -40,7 +40,7 @@ public class GamePlayHud : MonoBehaviour
     /// Static, so it keeps its value across scene reloads. It alternates every ad call between a
     /// Unity Ads video (0) and an AdMob interstitial (1).
     /// </summary>
-    private static int addcont = 0;
+    private static int adCounter = 0;
 
     void Awake()
     {
@@ -336,14 +336,14 @@ public class GamePlayHud : MonoBehaviour
         this.SoundManager.GetComponent<SoundManager>().PlaySound(1);
         // Ads take turns between Unity Ads and AdMob through the shared static counter, so the
         // order spans complete, fail, restart and pause.
-        if (addcont == 0)
+        if (adCounter == 0)
         {
             GameObject.Find("UnityAds").GetComponent<UnityAds>().ShowAd("video");
-            addcont = 1;
+            adCounter = 1;
         } else
         {
             FindObjectOfType<AdmobManager>().ShowInterstitial();
-            addcont = 0;
+            adCounter = 0;
         }
         if (selectedLevel == 3 && Constant.GetRateUsStatus() != true)
         {
@@ -371,15 +371,15 @@ public class GamePlayHud : MonoBehaviour
 
     IEnumerator ShowDialog()
     {
-        if (addcont == 0)
+        if (adCounter == 0)
         {
             GameObject.Find("UnityAds").GetComponent<UnityAds>().ShowAd("video");
-            addcont = 1;
+            adCounter = 1;
         }
         else
         {
             FindObjectOfType<AdmobManager>().ShowInterstitial();
-            addcont = 0;
+            adCounter = 0;
         }
         this.SoundManager.GetComponent<SoundManager>().PlaySound(2);
         TimerPanel.SetActive(false);
@@ -395,15 +395,15 @@ public class GamePlayHud : MonoBehaviour
         setTimer();
         Constant.PayerCurrentXP = 0;
         PauseDialog.SetActive(false);
-        if (addcont == 0)
+        if (adCounter == 0)
         {
             GameObject.Find("UnityAds").GetComponent<UnityAds>().ShowAd("video");
-            addcont = 1;
+            adCounter = 1;
         }
         else
         {
             FindObjectOfType<AdmobManager>().ShowInterstitial();
-            addcont = 0;
+            adCounter = 0;
         }
                     // Reloads the scene. The new instance reads the level again in Awake, so the
                     // setTimer call above affects only this instance, which is about to be
@@ -443,15 +443,15 @@ public class GamePlayHud : MonoBehaviour
     public void OnPausePressed()
     {
         this.SoundManager.GetComponent<SoundManager>().PlaySound(0);
-        if (addcont == 0)
+        if (adCounter == 0)
         {
             GameObject.Find("UnityAds").GetComponent<UnityAds>().ShowAd("video");
-            addcont = 1;
+            adCounter = 1;
         }
         else
         {
             FindObjectOfType<AdmobManager>().ShowInterstitial();
-            addcont = 0;
+            adCounter = 0;
         }
         // A tiny non-zero scale rather than 0, so the game almost stops while time still moves.
         // Resume, Restart and Home set it back to 1.
