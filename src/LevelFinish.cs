@@ -75,8 +75,7 @@ public class LevelFinish : MonoBehaviour {
             // Path2 opens the next stretch for the vehicle that takes over.
             Path2.SetActive(true);
             yield return new WaitForSeconds(1f);
-            GameObject city = GameObject.Find("City");
-            city.GetComponent<LevelConroller>().showCarSecond();
+            GameObject.Find("City").GetComponent<LevelConroller>().showCarSecond();
             // Deactivating this object stops the coroutine, so the dialog wait below is not
             // reached for levels 7 and 9.
             gameObject.SetActive(false);
@@ -89,13 +88,11 @@ public class LevelFinish : MonoBehaviour {
             // A finish with Robot2 assigned hands over to car3. Otherwise it hands over to car2.
             if(Robot2 == null)
             {
-                GameObject city = GameObject.Find("City");
-                city.GetComponent<LevelConroller>().showCarSecondLevel9();
+                GameObject.Find("City").GetComponent<LevelConroller>().showCarSecondLevel9();
             }
             else
             {
-                GameObject city = GameObject.Find("City");
-                city.GetComponent<LevelConroller>().showCarThirdCarLevel9();
+                GameObject.Find("City").GetComponent<LevelConroller>().showCarThirdCarLevel9();
             }
             gameObject.SetActive(false);
         }
