@@ -9,8 +9,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One short test a job of the "GamePlay 1" scene, run through the example's own scene and
-/// command function, each from cleared PlayerPrefs and a fresh load.
+/// Tests of the "GamePlay 1" scene, run through the example's own scene and command function,
+/// each from cleared PlayerPrefs and a fresh load.
 /// </summary>
 public class GamePlayTests
 {
